@@ -57,6 +57,8 @@ namespace UnityEngine
 				}
 		}
 
+		public static T[] FindObjectsOfType<T>() where T : Component => Host.Live<T>().ToArray();
+
 		/// <summary>Takes effect at the end of the frame.</summary>
 		public static void Destroy(Object obj)
 		{
