@@ -93,6 +93,8 @@ public class Health : MonoBehaviour
 	}
 	public virtual void AdjustFire()
 	{
+		// The tank burns while its bar is below half, and stops once repairs lift it to half.
+		Fire.SetActive(Health_Bar.fillAmount < 0.5f);
 	}
 	/// <summary>
 	/// Each mine is destroyed after hitting, so it damages only once.
@@ -112,6 +114,12 @@ public class Health : MonoBehaviour
 			// Can take the whole bar in one hit.
 			ChangeHealth(UnityEngine.Random.Range(-0.55f, -1f));
 			Invoke("hideBlood", UnityEngine.Random.Range(0.3f, 0.5f));
+			Destroy(hit.gameObject);
+		}
+		else if (hit.gameObject.tag == "TankBullet")
+		{
+			// An enemy T-90's missile; removed like a mine so it hits only once.
+			hitMeT90Bullet();
 			Destroy(hit.gameObject);
 		}
 	}

@@ -80,6 +80,7 @@ public class Manager : MonoBehaviour {
         IntAdsVideo = GameObject.Find("IntAdsVideo");
 
         Remove_Locked_Textures();
+        Add_Complete_Image();
 
         // The shoot flag is cleared only in scenes that have a loading screen. Elsewhere it keeps
         // the value left by the previous scene, because it is static.
