@@ -100,6 +100,14 @@ public class MenuTests : HostTest
 		Find<Manager>("Buttons").MoveToScene("Setting");
 		Host.Frame();
 		Assert.Equal(("Setting", 1f), (Scene, Time.timeScale));
+		Load("Main");
+		Find<Manager>("Manager").MoveToSetting();
+		Host.Frame();
+		Assert.Equal("Setting", Scene);
+		Load("Mission-1");
+		Find<MissionDone>("MissionDone").GoMainFN();
+		Host.Frame();
+		Assert.Equal("Main", Scene);
 		Load("Mission-1");
 		Find<MissionDone>("MissionDone").Go_Missions_FN();
 		Host.Frame();

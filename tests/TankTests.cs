@@ -246,7 +246,9 @@ public class TankTests : HostTest
 	[Fact]
 	public void PauseStopsTimeAfterItsDelayAndResumeRestartsIt()
 	{
+		pause.GameIsPaused = true;
 		Load("Mission-1");
+		Assert.False(pause.GameIsPaused);
 		var pausing = Find<pause>("Buttons");
 		pausing.Pause();
 		Assert.True(pause.GameIsPaused && pausing.Panel.activeSelf && !pausing.PauseButton.activeSelf);
