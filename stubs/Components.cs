@@ -112,7 +112,10 @@ namespace UnityEngine
 		public bool enabled = true;
 	}
 
-	public class ParticleEmitter : Component { }
+	public class ParticleEmitter : Component
+	{
+		public bool emit = true;
+	}
 
 	/// <summary>The stand-in places the texture by pixelInset alone, in screen pixels.</summary>
 	public class GUITexture : Behaviour

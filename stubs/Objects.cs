@@ -157,6 +157,7 @@ namespace UnityEngine
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		internal override bool Alive => !destroyed && gameObject;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
+		public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
 
 		/// <summary>A fresh copy for a clone; parts that keep a record start it anew.</summary>
 		internal virtual Component Copy() => (Component)MemberwiseClone();
