@@ -30,7 +30,7 @@ public static class Program
 		var me = GameObject.FindWithTag("Me");
 		var enemy = GameObject.Find("T-90").GetComponent<T90TankHealth>();
 		Input.SetAxis("Vertical", 1);
-		Play(0.2f);
+		Scenes.Play(0.2f);
 		Input.SetAxis("Vertical", 0);
 		float moved = me.transform.position.z;
 		int shots = 0;
@@ -38,31 +38,21 @@ public static class Program
 		{
 			GameObject.Find("Buttons").GetComponent<Manager>().ShootButtonPressed();
 			shots++;
-			Play(3);
+			Scenes.Play(3);
 		}
-		Play(0.1f);
+		Scenes.Play(0.1f);
 		string kills = GameObject.Find("KillsText").GetComponent<UnityEngine.UI.Text>().text;
 		Step(moved > 0 && !enemy && kills == "1/1" && PlayerPrefs.GetInt(Scenes.MissionKeys[0]) == 1,
 			$"4. Mission-1: tank moved to z {moved:0.00}, {shots} missiles fired, {TankShoot.bullets_count} left, enemy health {enemy.CurHealth}, kills {kills}, saved {Scenes.MissionKeys[0]} = {PlayerPrefs.GetInt(Scenes.MissionKeys[0])}",
 			"the tank did not move, the enemy survived or the mission was not saved");
 
 		GameObject.Find("Buttons").GetComponent<ButtonManager>().GoMainMenuButton();
-		Play(4.1f);
+		Scenes.Play(4.1f);
 		bool main = Application.loadedLevelName == "Main";
 		GameObject.Find("Manager").GetComponent<Manager>().GoGame();
 		Host.Frame();
 		Step(main && Application.loadedLevelName == "Mission-2", "5. Main menu after 4 s; GoGame -> " + Application.loadedLevelName, "Main or Mission-2 did not load");
 		return 0;
-	}
-
-	/// <summary>Runs frames with the physics' contacts.</summary>
-	static void Play(float seconds)
-	{
-		for (int i = (int)Math.Round(seconds / Host.Step); i > 0; i--)
-		{
-			Host.Frame();
-			Scenes.Contacts();
-		}
 	}
 
 	static void Step(bool ok, string line, string why)

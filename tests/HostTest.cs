@@ -27,16 +27,6 @@ public abstract class HostTest
 		Host.Frame();
 	}
 
-	/// <summary>Runs frames with the physics' contacts.</summary>
-	protected static void Play(float seconds)
-	{
-		for (int i = (int)System.Math.Round(seconds / Host.Step); i > 0; i--)
-		{
-			Host.Frame();
-			Scenes.Contacts();
-		}
-	}
-
 	protected static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
 
 	protected static int Count(string name) => Object.FindObjectsOfType<Transform>().Count(t => t.name == name);

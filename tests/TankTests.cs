@@ -221,9 +221,9 @@ public class TankTests : HostTest
 	{
 		Load("Mission-1");
 		Find<Manager>("Buttons").ShootButtonPressed();
-		Play(1);
+		Scenes.Play(1);
 		Assert.Equal(1, Count("Missile(Clone)"));
-		Play(1);
+		Scenes.Play(1);
 		Assert.Equal(0, Count("Missile(Clone)"));
 		Assert.Equal(1, Count("SmallExplosion(Clone)"));
 	}
