@@ -214,14 +214,7 @@ public static class Scenes
 	}
 
 	/// <summary>Runs frames with the physics' contacts.</summary>
-	public static void Play(float seconds)
-	{
-		for (int i = (int)System.Math.Round(seconds / Host.Step); i > 0; i--)
-		{
-			Host.Frame();
-			Contacts();
-		}
-	}
+	public static void Play(float seconds) => Host.Run(seconds, Contacts);
 
 	/// <summary>The physics' part: reports each new contact between two colliders, once, as the engine does.</summary>
 	public static void Contacts()

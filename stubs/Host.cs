@@ -69,9 +69,14 @@ namespace UnityEngine.SceneManagement
 			EndOfFrame();
 		}
 
-		public static void Run(float seconds)
+		/// <summary>Runs that much game time in frames, each followed by the host's own part, if any.</summary>
+		public static void Run(float seconds, Action afterEachFrame = null)
 		{
-			for (int i = (int)Math.Round(seconds / Step); i > 0; i--) Frame();
+			for (int i = (int)Math.Round(seconds / Step); i > 0; i--)
+			{
+				Frame();
+				afterEachFrame?.Invoke();
+			}
 		}
 
 		/// <summary>Reports a contact to the scripts of both objects, as the engine does.</summary>
