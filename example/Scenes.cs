@@ -165,7 +165,7 @@ public static class Scenes
 		move.TankFireRange = 40;
 		move.turret = turret.transform;
 		move.firePosition = barrel.transform;
-		move.missle = Projectile("EnemyMissile", "TankBullet", 0.1f);
+		move.missle = Projectile("EnemyMissile", "TankBullet", 1);
 		move.FireExp = Prefab("EnemyMuzzleFlash").transform;
 		move.BulletSound = Clip("EnemyShoot");
 		move.Distance_Aud = Clip("EnemyInRange");

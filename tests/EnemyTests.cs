@@ -18,17 +18,18 @@ public class EnemyTests : HostTest
 	public void EnemyInRangeAimsAndFiresOncePerReload()
 	{
 		Load("Mission-1");
-		Me.transform.position = new Vector3(10, 0, 0);
+		Me.transform.position = new Vector3(1, 0, 0);
 		PlaceEnemy(0, 30);
 		var turret = Move.turret.rotation;
-		Host.Frame();
+		Scenes.Play(Host.Step);
 		Assert.True(moveTank.seePlayer && Move.tankInRange);
 		Assert.NotEqual(turret, Move.turret.rotation);
 		Assert.Equal(1, Count("EnemyMuzzleFlash(Clone)"));
 		Assert.Equal("TankBullet", Move.TankBullet.tag);
-		Host.Run(2.9f);
+		Scenes.Play(2.9f);
 		Assert.Equal(1, Count("EnemyMuzzleFlash(Clone)"));
-		Host.Run(0.2f);
+		Assert.True(Me.GetComponent<Health>().Health_Bar.fillAmount < 1);
+		Scenes.Play(0.2f);
 		Assert.Equal(2, Count("EnemyMuzzleFlash(Clone)"));
 	}
 
