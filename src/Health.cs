@@ -44,8 +44,8 @@ public class Health : MonoBehaviour
 	public virtual void Awake()
 	{
 		Control_Health_Using();
-		// A count of zero leaves the label's existing text untouched.
-		if (Health_Using_Time != 0) Health_UsingTimeText.text = "" + Health_Using_Time;
+		// A count at or below zero leaves the label's existing text untouched.
+		if (Health_Using_Time > 0) Health_UsingTimeText.text = "" + Health_Using_Time;
 		// Resets time scale and the death and mission flags left over from the previous scene,
 		// since statics survive loading.
 		Time.timeScale = 1;

@@ -81,8 +81,8 @@ public class MissionDone : MonoBehaviour {
 			MissionNumUiText.text= "  "+Mission_Num;
 			// Completion is tested every physics step and stays true once met, so everything below
 			// repeats each step. The kill count must equal the target exactly. A player with
-			// Health.MeIsDead set can only finish through End_Mission or by holding C.
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			// Health.MeIsDead set can only finish through End_Mission.
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				// Mission-1 hides the HUD groups before showing the panel, while later missions do
 				// it after the sound. Since all of it happens in the same step, the result is the
@@ -128,7 +128,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-2"){
 			Mission_Num=2;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -157,7 +157,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-3"){
 			Mission_Num=3;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -187,7 +187,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-4"){
 			Mission_Num=4;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -216,7 +216,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-5"){
 			Mission_Num=5;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -244,7 +244,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-6"){
 			Mission_Num=6;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -274,7 +274,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-7"){
 			Mission_Num=7;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -302,7 +302,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-8"){
 			Mission_Num=8;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -330,7 +330,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-9"){
 			Mission_Num=9;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -363,7 +363,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-10"){
 			Mission_Num=10;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -393,7 +393,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-11"){
 			Mission_Num=11;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;	
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -422,7 +422,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-12"){
 			Mission_Num=12;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -451,7 +451,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-13"){
 			Mission_Num=13;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -481,7 +481,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-14"){
 			Mission_Num=14;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -511,7 +511,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-15"){
 			Mission_Num=15;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -542,7 +542,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-16"){
 			Mission_Num=16;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -573,7 +573,7 @@ public class MissionDone : MonoBehaviour {
 			Mission_Num=17;
 
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -607,7 +607,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-18"){
 			Mission_Num=18;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -637,7 +637,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-19"){
 			Mission_Num=19;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -667,7 +667,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-20"){
 			Mission_Num=20;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;	
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -704,7 +704,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-21"){
 			Mission_Num=21;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -735,7 +735,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-22"){
 			Mission_Num=22;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -766,7 +766,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-23"){
 			Mission_Num=23;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -796,7 +796,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-24"){
 			Mission_Num=24;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -828,7 +828,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-25"){
 			Mission_Num=25;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -860,7 +860,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-26"){
 			Mission_Num=26;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -887,7 +887,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-27"){
 			Mission_Num=27;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -918,7 +918,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-28"){
 			Mission_Num=28;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -944,7 +944,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-29"){
 			Mission_Num=29;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -972,7 +972,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-30"){
 			Mission_Num=30;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -999,7 +999,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-31"){
 			Mission_Num=31;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1031,7 +1031,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-32"){
 			Mission_Num=32;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1058,7 +1058,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-33"){
 			Mission_Num=33;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1085,7 +1085,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-34"){
 			Mission_Num=34;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1113,7 +1113,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-35"){
 			Mission_Num=35;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;	
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1140,7 +1140,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-36"){
 			Mission_Num=36;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1170,7 +1170,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-37"){
 			Mission_Num=37;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1196,7 +1196,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-38"){
 			Mission_Num=38;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1224,7 +1224,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-39"){
 			Mission_Num=39;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1251,7 +1251,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-40"){
 			Mission_Num=40;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1284,7 +1284,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-41"){
 			Mission_Num=41;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1316,7 +1316,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-42"){
 			Mission_Num=42;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1346,7 +1346,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-43"){
 			Mission_Num=43;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1377,7 +1377,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-44"){
 			Mission_Num=44;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;
@@ -1404,7 +1404,7 @@ public class MissionDone : MonoBehaviour {
 		else if (Application.loadedLevelName=="Mission-45"){
 			Mission_Num=45;
 			MissionNumUiText.text= "  "+Mission_Num;
-			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| (End_Mission || Input.GetKey(KeyCode.C)))	{
+			if ((Destroied_Tanks==Tanks_Should_Distroy && ! Health.MeIsDead)|| End_Mission)	{
 				MissionComplete=true;	
 				Comp_Panel.SetActive(true);
 				TankControlling.AllowControl=false;

@@ -18,7 +18,7 @@ public class MusicControl : MonoBehaviour
 		DontDestroyOnLoad(gameObject);
 		myLastMusic = gameObject;
 	}
-	public virtual void muteAllAudio(bool mute) => AudioListener.pause = !mute;
+	public virtual void muteAllAudio(bool mute) => AudioListener.pause = mute;
 	public virtual void changeVolAllAudio(float vol) => AudioListener.volume = vol;
 	public virtual void Main()
 	{

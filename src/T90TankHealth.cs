@@ -64,8 +64,9 @@ public class T90TankHealth : MonoBehaviour
 		// Damage applies only while health is at least 1.
 		if (!(CurHealth < 1))
 			CurHealth = CurHealth + Adjust;
-		if (!(CurHealth > 0))
+		if (!(CurHealth > 0) && !TankDistroied)
 		{
+			TankDistroied = true;
 			// Destroy takes effect at the end of the frame, so the wreck below can still use this
 			// position.
 			Destroy(gameObject);

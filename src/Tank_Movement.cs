@@ -50,7 +50,7 @@ public class moveTank : MonoBehaviour
 	public int reloadTime = 3;
 
 	[NonSerialized]
-	public static bool seePlayer = false;
+	public bool seePlayer = false;
 
 	public bool reload = true;
 
@@ -109,9 +109,7 @@ public class moveTank : MonoBehaviour
 		var chk_playerWithRycast = player.position - transform.position;
 		var hit = default(RaycastHit);
 		Physics.Raycast(transform.position, chk_playerWithRycast, out hit);
-		// seePlayer is static, so every moveTank instance reads the value written by whichever
-		// tank updated last.
-		seePlayer = hit.collider.gameObject.tag == "Me" || hit.collider.gameObject.tag == "TankBullet";
+		seePlayer = hit.collider && (hit.collider.gameObject.tag == "Me" || hit.collider.gameObject.tag == "TankBullet");
 		// Out of sight or out of fire range, only moveType 0 keeps patrolling straight ahead.
 		if ((seePlayer == false) || !tankInRange)
 		{

@@ -56,8 +56,8 @@ public class pause : MonoBehaviour
 	public virtual void Resume()
 	{
 		Time.timeScale = 1;
+		CancelInvoke("Pause_AddTime");
 		PauseButton.SetActive(true);
-		GameIsPaused = false;
 		Panel.GetComponent<Animation>().Play("Resume");
 		GetComponent<AudioSource>().PlayOneShot(PausePanelSound[1]);
 		CanvasTexturesAndTexts.SetActive(true);

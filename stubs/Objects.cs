@@ -181,6 +181,8 @@ namespace UnityEngine
 
 		/// <summary>Calls the named method of this script after that much scaled time.</summary>
 		public void Invoke(string methodName, float time) => Host.Invokes.Add((this, methodName, Host.Now + time));
+
+		public void CancelInvoke(string methodName) => Host.Invokes.RemoveAll(i => i.script == this && i.method == methodName);
 	}
 
 	public class Transform : Component

@@ -16,7 +16,7 @@ namespace UnityEngine
 		public static float time => (float)Host.Now;
 	}
 
-	public enum KeyCode { C, F }
+	public enum KeyCode { F }
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 

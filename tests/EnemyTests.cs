@@ -22,7 +22,7 @@ public class EnemyTests : HostTest
 		PlaceEnemy(0, 30);
 		var turret = Move.turret.rotation;
 		Scenes.Play(Host.Step);
-		Assert.True(moveTank.seePlayer && Move.tankInRange);
+		Assert.True(Move.seePlayer && Move.tankInRange);
 		Assert.NotEqual(turret, Move.turret.rotation);
 		Assert.Equal(1, Count("EnemyMuzzleFlash(Clone)"));
 		Assert.Equal("TankBullet", Move.TankBullet.tag);
@@ -38,13 +38,16 @@ public class EnemyTests : HostTest
 	{
 		Load("Mission-1");
 		Host.Run(1);
-		Assert.True(moveTank.seePlayer);
+		Assert.True(Move.seePlayer);
 		Assert.InRange(Enemy.transform.position.z, 77.9f, 78.1f);
 		Scenes.Make("Wall").AddComponent<Collider>().radius = 5;
 		GameObject.Find("Wall").transform.position = new Vector3(0, 0, 40);
 		Host.Frame();
-		Assert.False(moveTank.seePlayer);
+		Assert.False(Move.seePlayer);
 		Assert.Equal(0, Count("EnemyMuzzleFlash(Clone)"));
+		PlaceEnemy(0, 2);
+		Host.Frame();
+		Assert.False(Move.seePlayer);
 	}
 
 	[Fact]
@@ -116,6 +119,10 @@ public class EnemyTests : HostTest
 	{
 		Load("Mission-1");
 		var done = Find<MissionDone>("MissionDone");
+		Input.SetKey("c", true);
+		Host.Frame();
+		Assert.False(MissionDone.MissionComplete);
+		Input.SetKey("c", false);
 		Assert.Equal("0/1", done.TanksNumUiText.text);
 		HitEnemy();
 		HitEnemy();

@@ -206,9 +206,9 @@ public class MenuTests : HostTest
 		Assert.Single(Object.FindObjectsOfType<MusicControl>());
 		Assert.Equal(1, Count("AudioListener"));
 		var music = Object.FindObjectsOfType<MusicControl>()[0];
-		music.muteAllAudio(false);
-		Assert.True(AudioListener.pause);
 		music.muteAllAudio(true);
+		Assert.True(AudioListener.pause);
+		music.muteAllAudio(false);
 		Assert.False(AudioListener.pause);
 		music.changeVolAllAudio(0.25f);
 		Assert.Equal(0.25f, AudioListener.volume);

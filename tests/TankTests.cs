@@ -247,6 +247,7 @@ public class TankTests : HostTest
 	public void PauseStopsTimeAfterItsDelayAndResumeRestartsIt()
 	{
 		pause.GameIsPaused = true;
+		Load("Main");
 		Load("Mission-1");
 		Assert.False(pause.GameIsPaused);
 		var pausing = Find<pause>("Buttons");
@@ -261,5 +262,13 @@ public class TankTests : HostTest
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(!pause.GameIsPaused && pausing.PauseButton.activeSelf && pausing.MyTaxtures.activeSelf);
 		Assert.Equal(new[] { "PauseOpen", "PauseClose" }, pausing.GetComponent<AudioSource>().Played.Select(c => c.name));
+		Host.Run(0.8f);
+		Assert.False(pausing.Panel.activeSelf);
+		Assert.Equal(1, Find<InterstitialAd>("IntAds").Requests);
+		pausing.Pause();
+		Host.Run(0.3f);
+		pausing.Resume();
+		Host.Run(0.5f);
+		Assert.Equal(1, Time.timeScale);
 	}
 }
