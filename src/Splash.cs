@@ -12,7 +12,7 @@ public class Splash : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		// Counts down four seconds of game time, then loads the Main scene.
-		Timer_Splash -= 1 * Time.deltaTime;
+		Timer_Splash -= Time.deltaTime;
 		if (!(Timer_Splash > 0))
 		{
 			Timer_Splash = 0;

@@ -91,10 +91,9 @@ public class moveTank : MonoBehaviour
 	public virtual void Start()
 	{
 		// Lowering the rigidbody's centre of mass to y = -11 makes the tank harder to tip over.
-		int a = -11;
-		var b = GetComponent<Rigidbody>().centerOfMass;
-		b.y = a;
-		GetComponent<Rigidbody>().centerOfMass = b;
+		var centerOfMass = GetComponent<Rigidbody>().centerOfMass;
+		centerOfMass.y = -11;
+		GetComponent<Rigidbody>().centerOfMass = centerOfMass;
 		player = GameObject.FindWithTag("Me").transform;
 	}
 	public virtual void Awake() => RepeatAud = true;
@@ -200,7 +199,7 @@ public class moveTank : MonoBehaviour
 	public virtual void RotateLeft() => transform.Rotate(Vector3.down * Time.deltaTime * DawaranSpeed);
 	public virtual void MoveTypeTimerFN()
 	{
-		MoveTypeTimer -= 1 * Time.deltaTime;
+		MoveTypeTimer -= Time.deltaTime;
 		// Counts down and clamps at zero, never going negative.
 		if (!(MoveTypeTimer > 0))
 			MoveTypeTimer = 0;
@@ -214,7 +213,7 @@ public class moveTank : MonoBehaviour
 		if (TranslateBack)
 		{
 			transform.Translate(Vector3.back * Time.deltaTime * Backspeed);
-			TranslateBackTimer += 1 * Time.deltaTime;
+			TranslateBackTimer += Time.deltaTime;
 			if (!(TranslateBackTimer < backwardTimer))
 			{
 				RotateRight();
@@ -233,10 +232,9 @@ public class moveTank : MonoBehaviour
 		// At or above 6.5, the tank is snapped down to y = 6.
 		if (!(transform.position.y < 6.5f))
 		{
-			int a = 6;
-			var entity_1 = transform.position;
-			entity_1.y = a;
-			transform.position = entity_1;
+			var position = transform.position;
+			position.y = 6;
+			transform.position = position;
 		}
 	}
 	public virtual void Main()

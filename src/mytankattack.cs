@@ -79,7 +79,7 @@ public class mytankattack : MonoBehaviour
 			curNum = 0;
 		if (curNum == 0)
 			EnableShoot = false;
-		if ((Input.touches).Length >= 1)
+		if (Input.touches.Length >= 1)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{
