@@ -12,9 +12,9 @@ public class MusicManager : MonoBehaviour
 		// scene does not stack copies.
 		if (!GameObject.FindGameObjectWithTag("G_Music"))
 		{
-			Transform shad = Instantiate(Music_Prefap, transform.position, Quaternion.identity);
-			shad.name = Music_Prefap.name;
-			DontDestroyOnLoad(shad);
+			Transform music = Instantiate(Music_Prefap, transform.position, Quaternion.identity);
+			music.name = Music_Prefap.name;
+			DontDestroyOnLoad(music);
 		}
 	}
 	public virtual void Main()

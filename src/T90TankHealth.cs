@@ -54,9 +54,9 @@ public class T90TankHealth : MonoBehaviour
 			tankHealthBar.fillAmount = tankHealthBar.fillAmount - DecreaseHealthBar;
 			if (TankControlling.AllowControl)
 				audioSource.PlayOneShot(enemy_hit_Aud);
-			var shad = Instantiate(Fire, transform.position, transform.rotation);
+			var fire = Instantiate(Fire, transform.position, transform.rotation);
 			// Parenting the fire effect makes it follow the tank and go away with it.
-			shad.transform.parent = gameObject.transform;
+			fire.transform.parent = gameObject.transform;
 		}
 	}
 	public virtual void AdjustHealth(float Adjust)
